@@ -67,7 +67,7 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
-		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		public bool activeInHierarchy { get { return active && (transform.parent is null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool InScene { get { return !destroyed && !transform.Root.gameObject.asset; } }
 
 		public void SetActive(bool value)
@@ -173,15 +173,15 @@ namespace UnityEngine
 
 		public override Transform transform { get { return this; } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
-		public Vector3 position { get { return up == null ? local : up.position + local; } set { local = up == null ? value : value - up.position; } }
-		internal Transform Root { get { return up == null ? this : up.Root; } }
+		public Vector3 position { get { return up is null ? local : up.position + local; } set { local = up is null ? value : value - up.position; } }
+		internal Transform Root { get { return up is null ? this : up.Root; } }
 
 		public Transform parent {
 			get { return up; }
 			set {
-				if (up != null) up.children.Remove(this);
+				if (up is not null) up.children.Remove(this);
 				up = value;
-				if (up != null) up.children.Add(this);
+				if (up is not null) up.children.Add(this);
 			}
 		}
 

@@ -3,6 +3,7 @@
 // component of the object it moves, so it ends with that object.
 using System;
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -64,6 +65,9 @@ public class iTween : MonoBehaviour
 		if (!begun)
 		{
 			begun = true;
+			// As in iTween, a tween that begins ends the running tweens of its kind on the object.
+			foreach (iTween other in gameObject.components.OfType<iTween>().ToList())
+				if (other != this && other.begun && other.kind == kind) Host.Kill(other);
 			if (kind == 'f')
 			{
 				faded = Array.FindAll(gameObject.GetComponentsInChildren<Behaviour>(), c => c is GUITexture || c is GUIText);

@@ -1,0 +1,2 @@
+Game.Start();
+Game.Run();
