@@ -37,8 +37,8 @@ public class Levelfail : MonoBehaviour {
         print("level fail add Shown");
         if (Application.platform == RuntimePlatform.Android)
         {
-         IntegerAdsManager.Instance.ShowPopupAd(GameState.LEVEL_COMPLETE);
-        IntegerAdsManager.Instance.ShowAd(GameState.LEVEL_COMPLETE);
+         IntegerAdsManager.Instance.ShowPopupAd(GameState.LEVEL_FAIL);
+        IntegerAdsManager.Instance.ShowAd(GameState.LEVEL_FAIL);
         }
         else 
         {

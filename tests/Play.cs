@@ -40,6 +40,9 @@ public class Play
 		return output.ToString().Substring(from);
 	}
 
+	/// <summary>All that the game printed since the start.</summary>
+	public string Output { get { return output.ToString(); } }
+
 	public void ToTrainPage(int level)
 	{
 		Do("wait 3", "tap Play", "wait 3");
