@@ -124,9 +124,9 @@ public static class Scenes
 		// Store page
 		Button("Storebar", 0.5f, -1.5f, null, 1280, 60);
 		Button("Storetitle", 0.5f, 1.5f, null, 400, 80);
-		Button("Noads", 0.2f, -1.5f, null, 200, 200);
-		Button("Unlockalllevels", 0.5f, -1.5f, null, 200, 200);
-		Button("Unlockalltrains", 0.8f, -1.5f, null, 200, 200);
+		Button("Noads", 0.2f, -1.5f, null, 200, 160);
+		Button("Unlockalllevels", 0.5f, -1.5f, null, 200, 160);
+		Button("Unlockalltrains", 0.8f, -1.5f, null, 200, 160);
 		GameObject storeMore = More("Storemoregames", 0.9f, -1.5f);
 		Button("Storehome", 0.1f, -1.5f);
 
@@ -140,12 +140,12 @@ public static class Scenes
 		Button("Levelprevious", 0.08f, -1.5f);
 		Button("Levelplay", 0.5f, -1.5f);
 		GameObject strip = Make("LevelsDrag", 0, 0);
-		for (int i = 0; i < 10; i++) Hidden("Level" + (i + 1), 0.1f + 0.2f * (i % 5) + i / 5, 0.6f, strip, 120, 120);
+		for (int i = 0; i < 10; i++) Hidden("Level" + (i + 1), 0.1f + 0.2f * (i % 5) + i / 5, 0.72f, strip, 100, 100);
 
 		// Upgrade (train) page
 		Button("Upgradetitle", 0.5f, 1.5f, null, 400, 80);
-		Button("Upgradehome", -1.5f, 0.85f);
-		GameObject upgradeMore = More("Upgrademoregames", -1.5f, 0.85f);
+		Button("Upgradehome", -1.5f, 0.9f);
+		GameObject upgradeMore = More("Upgrademoregames", -1.5f, 0.9f);
 		Button("Upgradedetails", 1.5f, 0.6f, null, 250, 200);
 		Button("Upgradebuy", 1.855f, 0.4f);
 		Button("Select", 0.5f, -1.5f);
