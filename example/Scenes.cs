@@ -87,9 +87,9 @@ public static class Scenes
 	{
 		// The camera comes first: its Start reads Menu.islevelcomplete before Menu's Start clears it.
 		GameObject look = Make("Camlook", 0, 1, 0);
-		Make("Menucamera", 0, 5, -20).AddComponent<Camera>();
-		Menucam cam = GameObject.Find("Menucamera").AddComponent<Menucam>();
-		cam.camSlowLook = look.transform;
+		GameObject camera = Make("Menucamera", 0, 5, -20);
+		camera.AddComponent<Camera>();
+		camera.AddComponent<Menucam>().camSlowLook = look.transform;
 		string[] views = { "Intro", "camview2", "CamView2Looker", "camview3", "camview4", "CamView4Looker", "camview5", "camview6", "Driverposition", "camviewtop", "Lvlselectcamlook", "Trainselectcamlook" };
 		for (int i = 0; i < views.Length; i++) Make(views[i], i * 3 - 15, 2 + i % 3, -10 + i);
 		GameObject body = Make("Body_Main01", 0, 0, 0);

@@ -9,7 +9,6 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
-		public override string ToString() { return "(" + x + ", " + y + ")"; }
 	}
 
 	public struct Vector3
@@ -22,7 +21,6 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { return a + (b - a) * Mathf.Clamp01(t); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	/// <summary>Rotation as a unit quaternion; Euler angles in degrees, applied z, then x, then y.</summary>
@@ -113,7 +111,7 @@ namespace UnityEngine
 
 	public static class SleepTimeout { public const int NeverSleep = -1; }
 
-	public enum RuntimePlatform { WindowsEditor, Android }
+	public enum RuntimePlatform { Android }
 
 	public static class Input
 	{

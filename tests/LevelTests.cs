@@ -56,7 +56,7 @@ public class LevelTests
 		Assert.Contains("Share sheet", said);
 
 		play.Do("tap Restart", "wait 0.5");
-		Assert.Equal("LEVEL1", Application.loadedLevelName);
+		Assert.Equal("Level1", Application.loadedLevelName);
 		Assert.False(Shown("Levelcomplete"));
 		play.Do("enter Frontcheck1", "wait 4.5", "tap Next", "wait 3.5");
 		Assert.Equal("Menu", Application.loadedLevelName);
