@@ -28,7 +28,7 @@ public static class Game
 			Do(line.Trim());
 	}
 
-	public static void Do(string line)
+	static void Do(string line)
 	{
 		string[] words = line.Split(' ', 2);
 		string name = words.Length > 1 ? words[1].Trim() : "";
