@@ -145,7 +145,7 @@ public static class Scenes
 		// Upgrade (train) page
 		Button("Upgradetitle", 0.5f, 1.5f, null, 400, 80);
 		Button("Upgradehome", -1.5f, 0.9f);
-		GameObject upgradeMore = More("Upgrademoregames", -1.5f, 0.9f);
+		GameObject upgradeMore = More("Upgrademoregames", -1.5f, 0.5f);
 		Button("Upgradedetails", 1.5f, 0.6f, null, 250, 200);
 		Button("Upgradebuy", 1.855f, 0.4f);
 		Button("Select", 0.5f, -1.5f);

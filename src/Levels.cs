@@ -103,6 +103,7 @@ public class Levels : MonoBehaviour {
 		iTween.MoveTo (Levelbox, iTween.Hash("y", 0.3, "time", 1f, "delay", 1.85, "easetype","easeOutExpo"));
 		iTween.MoveTo (Levelnext, iTween.Hash("y", 0.25, "time", 0.01f, "delay", 1.95, "easetype","easeOutExpo"));
 		iTween.MoveTo (Levelprevious, iTween.Hash("y", 0.25, "time", 0.01f, "delay", 1.95, "easetype","easeOutExpo"));
+		iTween.MoveTo (Levelplay, iTween.Hash("y", 0.25, "time", 0.01f, "delay", 1.95, "easetype","easeOutExpo"));
 		iTween.FadeTo (Levelplay, iTween.Hash("alpha", 1, "time", 0.1f, "delay", 1.95, "easetype","easeOutExpo"));
 		
 		//Footer
@@ -119,7 +120,7 @@ public class Levels : MonoBehaviour {
 		
 		iTween.MoveTo(Footerdown, iTween.Hash("y", 0.13, "time", 0.5, "delay", 1.25, "easetype", "easeOutExpo"));
 		
-		iTween.FadeTo (Levelbox, iTween.Hash("alpha", 0.0f, "time", 0.5, "dealy", 1, "easetype","easeOutExpo"));
+		iTween.FadeTo (Levelbox, iTween.Hash("alpha", 0.0f, "time", 0.5, "delay", 1, "easetype","easeOutExpo"));
 		
 		// The previous button is dimmed to 0.2 only while the level strip sits at x 0.
 		if (GameObject.Find ("LevelsDrag").transform.position.x == 0){

@@ -69,7 +69,9 @@ public class Menucam : MonoBehaviour
 	
 	void Update ()
 	{
-		
+		// The level view's slow start plays again each time the view is entered.
+		if(!Menu.inlevel)
+			speed=0;
 		if(Menu.isupgrade)
 		{
 		
@@ -80,7 +82,8 @@ public class Menucam : MonoBehaviour
 		}
 		else if(Menu.inlevel)
 		{
-			StartCoroutine(waitforspeed());
+			if(speed==0)
+				StartCoroutine(waitforspeed());
 			transform.position=Vector3.Lerp(transform.position,GameObject.Find("camviewtop").transform.position, speed*Time.deltaTime);
 			camSlowLook.transform.position=Vector3.Lerp(camSlowLook.transform.position,GameObject.Find("Lvlselectcamlook").transform.position, 0.5f*Time.deltaTime);
 			transform.LookAt(camSlowLook);

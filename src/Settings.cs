@@ -72,7 +72,7 @@ public class Settings : MonoBehaviour {
 		iTween.MoveTo(Title,iTween.Hash("y",0.88,"time",1,"delay",1.5,"easetype","easeOutExpo"));
 		
 		
-		iTween.FadeTo(Facebook,iTween.Hash("alpha",1f,"time",0.25,"dealy",3,"easetype","easeOutExpo"));
+		iTween.FadeTo(Facebook,iTween.Hash("alpha",1f,"time",0.25,"delay",3,"easetype","easeOutExpo"));
 		
 	}
 	public void Settingsdown()

@@ -70,6 +70,7 @@ Price = GameObject.Find ("Price");
 		// 3.25 s after the call (1.75 + 1.5).
 		iTween.MoveTo(Upgradetitle, iTween.Hash("y",0.9f,"time",0.5f, "delay", 1.25f, "easetype","easeOutExpo"));
 		iTween.MoveTo(Upgradehome, iTween.Hash("x",0.07f,"time",0.5f, "delay",1.5f, "easetype","easeOutExpo"));
+		iTween.MoveTo(Upgrademoregames, iTween.Hash("x",0.07f,"time",0.5f, "delay",1.5f, "easetype","easeOutExpo"));
 		iTween.MoveTo(Upgradedetails, iTween.Hash("x",0.86f, "time", 0.5f, "delay" ,0.5f,"easetype","easeOutExpo"));
 		// These four snap into place in 0.01 s at 0.5 s, then fade in from 1.25 s on.
 		iTween.MoveTo(Select, iTween.Hash("y",0.242f, "time", 0.01f, "delay", 0.5f, "easetype", "easeOutExpo"));
@@ -82,6 +83,7 @@ Price = GameObject.Find ("Price");
 		iTween.FadeTo(Trainname, iTween.Hash("alpha", 1f, "time", 1.5f, "delay", 1.75f, "easetype", "easeOutExpo"));
 		iTween.MoveTo(Money, iTween.Hash("y", 0.935f, "time", 0.75f, "delay", 1.75f, "easetype", "easeOutExpo")); 
 		iTween.MoveTo(Base, iTween.Hash("y", 0.164f,"time",0.5f,"delay", 1.5f, "easetype", "easeOutExpo"));
+		iTween.MoveTo(Bar, iTween.Hash("x", 0.5f,"time",0.5f,"delay", 1.5f, "easetype", "easeOutExpo"));
 		iTween.MoveTo(Cash, iTween.Hash("y", 0.93f,"time",0.5f,"delay", 1.85f, "easetype", "easeOutExpo"));
 		// Speed and Control snap in last, at 2 s.
 		iTween.MoveTo(Speed, iTween.Hash("x", 0.796f,"time",0.01f,"delay", 2, "easetype", "easeOutExpo"));

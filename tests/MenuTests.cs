@@ -84,6 +84,7 @@ public class MenuTests
 		play.Do("wait 3", "tap Play", "wait 3");
 		Assert.True(Play.OnScreen("Level1"));
 		Assert.False(Play.OnScreen("Level6"));
+		Assert.True(Distance(Play.Find("Menucamera").transform.position, Play.Find("camviewtop").transform.position) < 0.5f);
 		play.Do("tap Levelnext", "wait 1.5");
 		Assert.Equal(-1, Play.Find("LevelsDrag").transform.position.x, 3);
 		Assert.True(Play.OnScreen("Level6"));
@@ -93,7 +94,9 @@ public class MenuTests
 		Assert.True(Play.OnScreen("Play"));
 		Assert.False(Play.OnScreen("Levelhome"));
 
-		play.Do("tap Play", "wait 3", "tap Level1", "wait 3.5");
+		play.Do("tap Play", "wait 3");
+		Assert.True(Play.OnScreen("Levelplay"));
+		play.Do("tap Level1", "wait 3.5");
 		Assert.Equal(1, Menu.Levelnumber);
 		Assert.True(Play.OnScreen("Select"));
 		Assert.False(Play.OnScreen("Levelhome"));
@@ -132,6 +135,8 @@ public class MenuTests
 		play.Do("tap Upgradehome", "wait 3");
 		Assert.True(Play.OnScreen("Levelhome"));
 		Assert.False(Play.OnScreen("Select"));
+		Assert.False(Play.OnScreen("Upgrademoregames"));
+		Assert.Contains("More games", play.Do("tap Level1", "wait 3.5", "tap Upgrademoregames"));
 	}
 
 	[Fact]
