@@ -89,8 +89,7 @@ public class Menu : MonoBehaviour
 
 			// After a finished level the menu opens straight on the upgrade page with the next
 			// level chosen. A currentlevel of 3 makes Levelnumber 4.
-			int a = Leveltarget.currentlevel+1;
-			Levelnumber = a;
+			Levelnumber = Leveltarget.currentlevel+1;
 			// This is cleared so the next load of this scene plays the normal menu intro.
 			islevelcomplete = false;
 		}
