@@ -7,7 +7,7 @@ public class Menumove : MonoBehaviour
 	void Start ()
 	{
 	
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	StartCoroutine(waitforstart());
 		
 		// Caps the spin at 50 rad/s, since the torque added every frame would otherwise keep

@@ -7,7 +7,7 @@ public class Traininstantiation : MonoBehaviour {
 		if(Menu.Trainnumber==0){
 			Menu.Trainnumber=4;
 		}
-		GameObject player = (GameObject)Instantiate(Resources.Load ("Trainupgrade/Train"+Menu.Trainnumber) as GameObject, transform.position, transform.rotation);
+		Instantiate(Resources.Load ("Trainupgrade/Train"+Menu.Trainnumber), transform.position, transform.rotation);
 	
 }
 }

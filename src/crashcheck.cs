@@ -29,12 +29,12 @@ public class crashcheck : MonoBehaviour {
 			}
 			// Explosion goes 5 units behind the train on z and is removed after 2 s.
 			Vector3 pos = new Vector3(transform.position.x,transform.position.y,transform.position.z -5);
-			GameObject expl = (GameObject)Instantiate(Resources.Load("Explosion") as GameObject, pos, Quaternion.identity);
+			GameObject expl = (GameObject)Instantiate(Resources.Load("Explosion"), pos, Quaternion.identity);
 			Destroy ( expl, 2 );
 			print("Crshhhhhhhhhhhhh");
 			}
 			if ( col.gameObject.tag == "Crash" ||col.gameObject.tag == "Traincrash") {
-						GameObject expl = ( GameObject )Instantiate ( Resources.Load ( "Explosion" ) as GameObject, col.gameObject.transform.position, Quaternion.identity );
+						GameObject expl = ( GameObject )Instantiate ( Resources.Load ( "Explosion" ), col.gameObject.transform.position, Quaternion.identity );
 						Destroy ( expl, 2 );
 				if(!iscrashed)
 				{
