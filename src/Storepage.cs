@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Storepage : MonoBehaviour
 {
-	GameObject Footerdown,Storetitle,Noads,Unlockalllevels,Unlockalltrains,Storemoregames,Storehome;
+	GameObject Storebar,Storetitle,Noads,Unlockalllevels,Unlockalltrains,Storemoregames,Storehome;
 	bool onTimeclick;
 
 	public static Storepage mee;
@@ -14,8 +14,7 @@ public class Storepage : MonoBehaviour
 	static string[] skus = new string[]{"com.timuzsolutions.stuntman3d.noads", "com.timuzsolutions.stuntman3d.40kcash", "com.timuzsolutions.stuntman3d.80kcash", "com.timuzsolutions.stuntman3d.300kcash", "com.timuzsolutions.stuntman3d.650kcash"};
 void Start ()
 {	mee = this;
-	// The object named Storebar is held in the field Footerdown.
-	Footerdown=GameObject.Find("Storebar");
+	Storebar=GameObject.Find("Storebar");
 	
 	Storetitle =GameObject.Find("Storetitle");
 	Noads=GameObject.Find("Noads");
@@ -59,7 +58,7 @@ void Start ()
 public void Storeup()
 	{
 		
-		iTween.MoveTo(Footerdown,iTween.Hash("y",0.11,"time",0.5,"delay",1.25,"easetype","easeOutExpo"));
+		iTween.MoveTo(Storebar,iTween.Hash("y",0.11,"time",0.5,"delay",1.25,"easetype","easeOutExpo"));
 		iTween.MoveTo(Storetitle,iTween.Hash("y",0.85,"time",0.5,"delay",1.25,"easetype","easeOutExpo"));
 		
 		// The three offer tiles share one target y; only their height is tweened.
@@ -75,7 +74,7 @@ public	void Storedown()
 	{
 		// Targets of -1.5 and 1.5 move everything outside the viewport. All tweens share one 0.25
 		// s delay, so the panel leaves together.
-		iTween.MoveTo(Footerdown,iTween.Hash("y",-1.5,"time",0.25f,"delay",0.25,"easetype","easeInExpo"));
+		iTween.MoveTo(Storebar,iTween.Hash("y",-1.5,"time",0.25f,"delay",0.25,"easetype","easeInExpo"));
 		iTween.MoveTo(Storetitle,iTween.Hash("y",1.5,"time",0.25f,"delay",0.25,"easetype","easeInExpo"));
 		
 		iTween.MoveTo(Noads,iTween.Hash("y",-1.5,"time",0.25,"delay",0.25,"easetype","easeInExpo"));
