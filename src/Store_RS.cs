@@ -16,11 +16,11 @@ public class Store_RS : MonoBehaviour {
 	{
 		if(Input.GetMouseButtonDown(0))
 		{
-		MovementControl(Input.mousePosition);
+		clickControl(Input.mousePosition);
 		}
 	}
 	
-	void MovementControl(Vector2 position){
+	void clickControl(Vector2 position){
 		// Hidden buttons are skipped, so tapping where one used to be starts no purchase.
 		if(Btn_Buy_NoAds.GetScreenRect().Contains(position) && Btn_Buy_NoAds.gameObject.activeInHierarchy){
 			GoogleIAB.purchaseProduct("com.integer.traindriversimulatorpro.noads");
