@@ -164,23 +164,23 @@ namespace UnityEngine
 	/// <summary>Position, scale and rotation; a child's position follows its parent's.</summary>
 	public class Transform : Component, IEnumerable
 	{
-		Transform up;
-		Vector3 local;
+		Transform parentTransform;
+		Vector3 localPosition;
 		internal readonly List<Transform> children = new List<Transform>();
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Quaternion rotation = Quaternion.identity;
 
 		public override Transform transform { get { return this; } }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
-		public Vector3 position { get { return up is null ? local : up.position + local; } set { local = up is null ? value : value - up.position; } }
-		internal Transform Root { get { return up is null ? this : up.Root; } }
+		public Vector3 position { get { return parentTransform is null ? localPosition : parentTransform.position + localPosition; } set { localPosition = parentTransform is null ? value : value - parentTransform.position; } }
+		internal Transform Root { get { return parentTransform is null ? this : parentTransform.Root; } }
 
 		public Transform parent {
-			get { return up; }
+			get { return parentTransform; }
 			set {
-				if (up is not null) up.children.Remove(this);
-				up = value;
-				if (up is not null) up.children.Add(this);
+				if (parentTransform is not null) parentTransform.children.Remove(this);
+				parentTransform = value;
+				if (parentTransform is not null) parentTransform.children.Add(this);
 			}
 		}
 
